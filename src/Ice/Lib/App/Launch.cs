@@ -1,7 +1,7 @@
 namespace Ice.Lib.App
 {
     using Ice.Lib.Framework;
-    using Ice.Lib.ExtendedProperties;
+    using Ice.Lib.ExtendedProps;
     using Ice.Lib;
     using System;
 
