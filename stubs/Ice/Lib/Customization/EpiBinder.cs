@@ -50,7 +50,10 @@ namespace Ice.Lib.Customization
             if (control is EpiTreeView tree)
                 tree.Attach(transaction);
             if (control is EpiUltraComboPlus navigation)
+            {
                 navigation.Attach(transaction);
+                return;
+            }
             string binding = (control as EpiTextBox)?.EpiBinding ?? (control as EpiCheckBox)?.EpiBinding ?? (control as EpiCombo)?.EpiBinding
                 ?? (control as EpiButton)?.EpiBinding ?? (control as EpiUltraGrid)?.EpiBinding;
             EpiDataView view = string.IsNullOrEmpty(binding) ? null : transaction.FindView(binding.Split('.')[0]);

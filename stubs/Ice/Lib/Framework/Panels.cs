@@ -185,25 +185,21 @@ namespace Ice.Lib.Framework
     }
 
     /// <summary>The navigation box: a list of the view's rows; picking one makes it current.</summary>
-    public class EpiUltraComboPlus : UserControl
+    public class EpiUltraComboPlus : EpiCombo
     {
         EpiDataView view;
         bool filling;
 
         public EpiUltraComboPlus()
         {
-            EpiCombo = new EpiCombo { Dock = DockStyle.Fill };
-            EpiCombo.SelectionChangeCommitted += (s, e) =>
+            SelectionChangeCommitted += (s, e) =>
             {
                 if (!filling && view != null)
-                    view.Notify(new EpiNotifyArgs(this, EpiCombo.SelectedIndex, EpiTransaction.NotifyType.Initialize));
+                    view.Notify(new EpiNotifyArgs(this, SelectedIndex, EpiTransaction.NotifyType.Initialize));
             };
-            Controls.Add(EpiCombo);
         }
 
-        public EpiCombo EpiCombo { get; }
-        public string EpiBinding { get; set; }
-        public string EpiGuid { get; set; }
+        public EpiCombo EpiCombo => this;
         public string EpiShortCutFields { get; set; }
         public bool ChangesRows { get; set; }
         public EpiStyleSettings EpiStyleSettings { get; set; }
@@ -216,12 +212,12 @@ namespace Ice.Lib.Framework
 
         void Fill()
         {
-            string[] columns = EpiCombo.ColumnFilter ?? new[] { EpiBinding.Split('.')[1] };
+            string[] columns = ColumnFilter ?? new[] { EpiBinding.Split('.')[1] };
             filling = true;
-            EpiCombo.Items.Clear();
+            Items.Clear();
             foreach (DataRowView row in view.dataView)
-                EpiCombo.Items.Add(string.Join(" ", columns.Select(c => row[c])));
-            EpiCombo.SelectedIndex = view.Row;
+                Items.Add(string.Join(" ", columns.Select(c => row[c])));
+            SelectedIndex = view.Row;
             filling = false;
         }
     }
