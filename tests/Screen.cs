@@ -71,17 +71,31 @@ namespace Tests
         }
 
         /// <summary>Answers the next search dialog with OK on the rows whose column has these values.</summary>
-        public void Choose(string column, params string[] values)
+        public void Choose(string column, params string[] values) => Choose(row => values.Contains(row[column].ToString()));
+
+        public void Choose(Func<DataRowView, bool> chosen)
         {
             Answer(DialogResult.OK, f =>
             {
                 DataGridView grid = ControlFinder.AllControls(f).OfType<DataGridView>().Single();
                 foreach (DataGridViewRow row in grid.Rows)
-                    row.Selected = values.Contains(((DataRowView)row.DataBoundItem)[column].ToString());
+                    row.Selected = chosen((DataRowView)row.DataBoundItem);
             });
         }
 
-        public T Find<T>(string name) where T : Control => ControlFinder.AllControls(Form).OfType<T>().First(c => c.Name == name);
+        /// <summary>The control of that name or EpiBinding.</summary>
+        public T Find<T>(string name) where T : Control => ControlFinder.AllControls(Form).OfType<T>()
+            .First(c => c.Name == name || c.GetType().GetProperty("EpiBinding")?.GetValue(c) as string == name);
+
+        /// <summary>Picks the value from the drop-down list as a user does.</summary>
+        public void Pick(string comboName, object value)
+        {
+            var combo = Find<ComboBox>(comboName);
+            ControlFinder.BringIntoView(combo);
+            combo.SelectedValue = value;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+            Pump();
+        }
 
         public ToolStripItem Tool(string key) => Items(Form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())).First(i => i.Name == key);
 
@@ -100,14 +114,14 @@ namespace Tests
             Pump();
         }
 
-        /// <summary>Types into the control as a user does: focus it, type, and leave it for the next one.</summary>
-        public void Type(string controlName, string text, string next = "txtContractNumber")
+        /// <summary>Types into the control as a user does: focus it, type, and tab to the next one.</summary>
+        public void Type(string controlName, string text)
         {
             Control control = Find<Control>(controlName);
             ControlFinder.BringIntoView(control);
             Pump();
             control.Text = text;
-            ControlFinder.BringIntoView(Find<Control>(next));
+            Form.SelectNextControl(control, true, true, true, true);
             Pump();
         }
 
@@ -132,18 +146,18 @@ namespace Tests
         /// <summary>Stores a handbook with lines of the given finished goods through the screen.</summary>
         public void NewHandbook(string code, params string[] lineParts)
         {
-            Click("NewTool");
+            Click("EpiAddNewNewHeader");
             Type("txtHandbookCode", code);
             Click("SaveTool");
             foreach (string part in lineParts)
                 AddLine(part);
         }
 
-        public void AddLine(string part, string quantity = "10")
+        public void AddLine(string part, string revision = "A")
         {
             Click("EpiAddNewNewLine");
-            Type("txtRegistryQuantity", quantity, "txtDescription");
-            Choose("PartNum", part);
+            Type("txtRegistryQuantity", "10");
+            Choose(row => row["PartNum"].ToString() == part && row["RevisionNum"].ToString() == revision);
             Press("btnFinishedGoods");
             Click("SaveTool");
         }

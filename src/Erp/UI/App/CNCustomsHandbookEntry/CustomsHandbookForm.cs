@@ -59,6 +59,7 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
             navControl.EpiCombo.SetColumnFilter(new string[] { "HandbookCode" });
             mainPanel1.detailPanel1.txtHandbookCode.Validating += new CancelEventHandler(keyFieldValidating);
             epiTreeViewPanel1.EpiTreeView.EpiNodeChanged += new EpiNodeChanged(EpiTreeView_EpiNodeChanged);
+            mainPanel1.childDockPanel1.childListPanel1.grdList.BeforeRowsDeleted += new BeforeRowsDeletedEventHandler(grid_BeforeRowsDeleted);
             dtWorkflowType = new System.Data.DataTable();
         }
 
@@ -87,6 +88,7 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
                     // handler, because delegates compare by target and method.
                     this.mainPanel1.detailPanel1.txtHandbookCode.Validating -= new CancelEventHandler(keyFieldValidating);
                     this.epiTreeViewPanel1.EpiTreeView.EpiNodeChanged -= new EpiNodeChanged(EpiTreeView_EpiNodeChanged);
+                    this.mainPanel1.childDockPanel1.childListPanel1.grdList.BeforeRowsDeleted -= new BeforeRowsDeletedEventHandler(grid_BeforeRowsDeleted);
                 }
                 catch
                 {

@@ -457,7 +457,7 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
                     // Only reached when GetByID did not throw, so a failed lookup leaves the
                     // material dataset as it was.
                     adapter.CNCustomsHandbookMtlDataSet.Clear();
-                    HandbookHeaderView.Notify(new EpiNotifyArgs(this, HandbookDetailView.dataView.Count, Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize));
+                    HandbookHeaderView.Notify(new EpiNotifyArgs(this, HandbookHeaderView.dataView.Count - 1, Ice.Lib.Framework.EpiTransaction.NotifyType.Initialize));
                 }
                 catch
                 {
