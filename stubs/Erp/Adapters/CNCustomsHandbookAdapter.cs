@@ -57,7 +57,7 @@ namespace Erp.Adapters
             return true;
         }
 
-        /// <summary>Loads the stored handbook and its lines; rows already loaded are kept.</summary>
+        /// <summary>Loads the stored handbook and its lines as unchanged rows; rows already loaded are kept.</summary>
         public bool GetByID(string handbookCode)
         {
             DataRow header = store.Header(handbookCode);
@@ -72,7 +72,10 @@ namespace Erp.Adapters
         {
             foreach (DataRow row in rows)
                 if (!target.Rows.Cast<DataRow>().Any(r => r.RowState != DataRowState.Deleted && keys.All(k => r[k].ToString().KeyEquals(row[k].ToString()))))
+                {
                     target.ImportRow(row);
+                    target.Rows[target.Rows.Count - 1].AcceptChanges();
+                }
         }
 
         DataTable StoredHeaders(SearchOptions options)
