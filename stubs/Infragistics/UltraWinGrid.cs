@@ -114,7 +114,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void Grid_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode != Keys.Delete || Grid.SelectedRows.Count == 0 || Grid.IsCurrentCellInEditMode)
+            if (e.KeyCode != Keys.Delete || Grid.ReadOnly || Grid.SelectedRows.Count == 0 || Grid.IsCurrentCellInEditMode)
                 return;
             e.Handled = true;
             var args = new BeforeRowsDeletedEventArgs();
