@@ -49,9 +49,7 @@ namespace Tests
                 Assert.Equal(new[] { "H1", "H2" }, box.Items.Cast<string>().OrderBy(c => c));
                 string other = screen.Text("txtHandbookCode") == "H1" ? "H2" : "H1";
                 box.SelectedIndex = box.Items.IndexOf(other);
-                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(box, new object[] { System.EventArgs.Empty });
-                Screen.Pump();
+                Screen.Commit(box);
                 Assert.Equal(other, screen.Text("txtHandbookCode"));
             }
         }

@@ -93,6 +93,12 @@ namespace Tests
             var combo = Find<ComboBox>(comboName);
             ControlFinder.BringIntoView(combo);
             combo.SelectedValue = value;
+            Commit(combo);
+        }
+
+        /// <summary>Ends a pick in the list, as the user's click does.</summary>
+        public static void Commit(ComboBox combo)
+        {
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
             Pump();
         }

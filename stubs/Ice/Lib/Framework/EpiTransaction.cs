@@ -118,18 +118,24 @@ namespace Ice.Lib.Framework
                         row.EndEdit();
             if (Views.All(v => v.dataView.Table.GetChanges() == null))
                 return true;
+            if (!Try(adapterUpdate))
+                return false;
+            NotifyAll();
+            return true;
+        }
+
+        /// <summary>Runs an adapter call; an exception is shown and counts as false.</summary>
+        static bool Try(Func<bool> call)
+        {
             try
             {
-                if (!adapterUpdate())
-                    return false;
+                return call();
             }
             catch (Exception ex)
             {
                 ExceptionBox.Show(ex);
                 return false;
             }
-            NotifyAll();
-            return true;
         }
 
         public virtual bool GetNew()
@@ -142,16 +148,8 @@ namespace Ice.Lib.Framework
 
         public virtual bool GetByID(string id)
         {
-            try
-            {
-                if (!adapterGetByID(id))
-                    return false;
-            }
-            catch (Exception ex)
-            {
-                ExceptionBox.Show(ex);
+            if (!Try(() => adapterGetByID(id)))
                 return false;
-            }
             DataRowView found = MainDataView.dataView.Cast<DataRowView>().FirstOrDefault(r => (r[KeyFieldName] as string).KeyEquals(id));
             MainDataView.Notify(new EpiNotifyArgs(this, MainDataView.IndexOf(found?.Row), NotifyType.Initialize));
             NotifyAll();
@@ -164,16 +162,8 @@ namespace Ice.Lib.Framework
             DataRow row = (LastView ?? MainDataView).CurrentDataRow;
             if (row == null)
                 return false;
-            try
-            {
-                if (!adapterDelete(row))
-                    return false;
-            }
-            catch (Exception ex)
-            {
-                ExceptionBox.Show(ex);
+            if (!Try(() => adapterDelete(row)))
                 return false;
-            }
             NotifyAll();
             return true;
         }
@@ -191,16 +181,7 @@ namespace Ice.Lib.Framework
             string key = KeyField;
             adapterClearDataSets();
             if (!string.IsNullOrEmpty(key))
-            {
-                try
-                {
-                    adapterGetByID(key);
-                }
-                catch (Exception ex)
-                {
-                    ExceptionBox.Show(ex);
-                }
-            }
+                Try(() => adapterGetByID(key));
             NotifyAll();
         }
 
