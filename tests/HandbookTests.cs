@@ -179,7 +179,6 @@ namespace Tests
                 Assert.Equal(new object[] { "2" }, StoredLines(screen, "H1").Select(l => l["HandbookLine"]));
 
                 screen.ShowSheet("headerDetail");
-                screen.Type("txtContractNumber", "C-1");
                 screen.Click("DeleteTool");
                 Assert.Equal(0, screen.Stored("CNCustomsHandbookHeader").Rows.Count);
                 Assert.Empty(StoredLines(screen, "H1"));

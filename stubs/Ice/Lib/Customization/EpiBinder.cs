@@ -43,6 +43,16 @@ namespace Ice.Lib.Customization
                 };
             }
             transaction.CommitEdits = Commit;
+            foreach (TabControl tabs in ControlFinder.AllControls(root).OfType<TabControl>())
+                tabs.SelectedIndexChanged += (s, e) => EnterPage(tabs.SelectedTab);
+        }
+
+        /// <summary>A pane the user turns to takes the focus in its first control, so its view becomes the last view.</summary>
+        void EnterPage(TabPage page)
+        {
+            if (refreshing || page == null || page.ContainsFocus)
+                return;
+            bound.FirstOrDefault(b => page.Contains(b.Control) && b.Control.CanFocus)?.Control.Focus();
         }
 
         void Bind(Control control)
