@@ -46,12 +46,8 @@ namespace Ice.Lib.Framework
         /// <summary>Set by the form once its controls are bound; ends the edit of the focused control.</summary>
         internal Action CommitEdits;
 
-        public EpiTransaction(object sender)
-        {
-            Sender = sender;
-        }
+        public EpiTransaction(object sender) { }
 
-        public object Sender { get; }
         public string Name { get; set; }
         public string KeyFieldName { get; set; }
         public EpiTextBox KeyControl { get; set; }
