@@ -95,7 +95,7 @@ namespace Tests
             }
         }
 
-        /// <summary>With A (two lines) and C (none) loaded, typing B's code shows B.</summary>
+        /// <summary>With A (two lines) and C (none) loaded, typing B's code shows B; typing A's again shows A.</summary>
         [Fact]
         public void LookupShowsTheHandbookJustLoaded()
         {
@@ -110,6 +110,10 @@ namespace Tests
                 screen.Type("txtHandbookCode", "B");
                 Assert.Equal("B", screen.Text("txtHandbookCode"));
                 Assert.Equal("Floor lamp, rev A", screen.Text("txtDescription"));
+                screen.Type("txtHandbookCode", "A");
+                Assert.Equal("A", screen.Text("txtHandbookCode"));
+                Assert.Equal("Desk lamp, rev A", screen.Text("txtDescription"));
+                Assert.Equal(2, screen.Find<EpiUltraGrid>("grdList").Grid.Rows.Count);
             }
         }
 
@@ -156,6 +160,40 @@ namespace Tests
                 list.CurrentCell = list.Rows[0].Cells["Description"];
                 Screen.Pump();
                 Assert.Equal("Desk lamp, rev A", screen.Text("txtDescription"));
+            }
+        }
+
+        [Fact]
+        public void RowSelectorPicksTheLineThatDeleteRemoves()
+        {
+            using (var screen = new Screen())
+            {
+                screen.NewHandbook("H1", "FG-100", "FG-200");
+                screen.ShowSheet("lineList");
+                Screen.ClickCell(screen.Find<EpiUltraGrid>("grdList").Grid, -1, 0);
+                screen.Click("DeleteTool");
+                Assert.Equal(new object[] { "2" }, StoredLines(screen, "H1").Select(l => l["HandbookLine"]));
+            }
+        }
+
+        /// <summary>Sorted by description, the list shows line 2 first; a finished good chosen for line 1 goes to line 1.</summary>
+        [Fact]
+        public void SortedListLeavesTheLinesFoundByNumber()
+        {
+            using (var screen = new Screen())
+            {
+                screen.NewHandbook("H1", "FG-200", "FG-100");
+                screen.ShowSheet("lineList");
+                DataGridView list = screen.Find<EpiUltraGrid>("grdList").Grid;
+                Screen.ClickCell(list, list.Columns["Description"].Index, -1);
+                Assert.Equal(new object[] { 2, 1 }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["HandbookLine"].Value));
+                list.CurrentCell = list.Rows[1].Cells["Description"];
+                Screen.Pump();
+                screen.ShowSheet("lineDetail");
+                screen.Choose("RevDescription", "Desk lamp, rev B");
+                screen.Press("btnFinishedGoods");
+                screen.Click("SaveTool");
+                Assert.Equal(new object[] { "Desk lamp, rev B", "Desk lamp, rev A" }, StoredLines(screen, "H1").Select(l => l["Description"]));
             }
         }
 

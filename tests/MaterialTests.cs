@@ -45,6 +45,25 @@ namespace Tests
             }
         }
 
+        /// <summary>With line 2 new and unsaved, finished goods chosen for line 1 fill line 1.</summary>
+        [Fact]
+        public void FinishedGoodsFillThePickedLine()
+        {
+            using (var screen = new Screen())
+            {
+                screen.NewHandbook("H1", "FG-100");
+                screen.Click("EpiAddNewNewLine");
+                TreeView tree = screen.Find<EpiTreeViewPanel>("epiTreeViewPanel1").EpiTreeView;
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Screen.Pump();
+                screen.Choose("RevDescription", "Floor lamp, rev A");
+                screen.Press("btnFinishedGoods");
+                screen.Click("SaveTool");
+                DataRow line = screen.Stored("CNCustomsHandbookDetail").Select("HandbookLine = '1'").Single();
+                Assert.Equal(new object[] { "FG-200", "Floor lamp, rev A", "9405.20.20" }, new[] { line["PartNum"], line["Description"], line["CustomsItemNum"] });
+            }
+        }
+
         [Fact]
         public void RetrievedMaterialLinesAreStoredAsRevisionOne()
         {

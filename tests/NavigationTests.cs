@@ -55,6 +55,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TurningBackToLineDetailLeavesTheLineToDelete()
+        {
+            using (var screen = new Screen())
+            {
+                screen.NewHandbook("H1", "FG-100");
+                screen.ShowSheet("lineList");
+                screen.ShowSheet("lineDetail");
+                screen.Click("DeleteTool");
+                Assert.Equal(0, screen.Stored("CNCustomsHandbookDetail").Rows.Count);
+                Assert.Equal(1, screen.Stored("CNCustomsHandbookHeader").Rows.Count);
+            }
+        }
+
+        [Fact]
         public void UndoRefreshAndClearDropWhatIsNotSaved()
         {
             using (var screen = new Screen())
@@ -135,13 +149,17 @@ namespace Tests
                 Screen.Pump();
                 Assert.True(screen.Find<Control>("dteCloseDate").Enabled);
 
-                screen.AddLine("FG-100");
+                screen.Click("EpiAddNewNewLine");
+                screen.Choose("RevDescription", "Desk lamp, rev A");
+                screen.Press("btnFinishedGoods");
                 screen.Press("btnRetrieveMtl");
                 Assert.False(screen.Find<Control>("txtPartNum").Enabled || screen.Find<Control>("txtRevisionNum").Enabled);
                 DataGridView list = screen.Find<EpiUltraGrid>("grdList").Grid;
                 Assert.Equal(new[] { "GroupID", "PartNum", "RevisionNum", "AltMethod", "HandbookCode", "HandbookLine" }.OrderBy(c => c),
                     list.Columns.Cast<DataGridViewColumn>().Where(c => c.ReadOnly).Select(c => c.Name).OrderBy(c => c));
-                Assert.True(screen.Find<EpiUltraGrid>("grdLineMtlList").Grid.ReadOnly);
+                DataGridView materials = screen.Find<EpiUltraGrid>("grdLineMtlList").Grid;
+                Assert.Equal(3, materials.Rows.Count);
+                Assert.True(materials.ReadOnly);
             }
         }
 

@@ -131,6 +131,16 @@ namespace Tests
             Pump();
         }
 
+        /// <summary>Clicks the grid in the middle of the cell as the mouse does; column -1 is the row selector, row -1 the header.</summary>
+        public static void ClickCell(DataGridView grid, int column, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            Pump();
+        }
+
         public string Text(string controlName) => Find<Control>(controlName).Text;
 
         public void ShowSheet(string paneKey)

@@ -79,6 +79,13 @@ namespace Infragistics.Win.UltraWinGrid
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoGenerateColumns = true
             };
             Grid.DataBindingComplete += (s, e) => ApplyLayout();
+            // Picking a row by its selector makes it current, as picking one of its cells does.
+            Grid.MouseDown += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader)
+                    Grid.CurrentCell = Grid.Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            };
             Grid.KeyDown += Grid_KeyDown;
             Controls.Add(Grid);
             Controls.Add(caption);

@@ -14,8 +14,13 @@ namespace Erp.Adapters
     public class CNCustomsHandbookAdapter : EpiBaseAdapter
     {
         HandbookStore store;
+        DataRow changingLine;
 
-        public CNCustomsHandbookAdapter(object sender) : base(sender) { }
+        /// <summary>Keeps the line whose column is changing, the line that ChangeFinishedGoods fills.</summary>
+        public CNCustomsHandbookAdapter(object sender) : base(sender)
+        {
+            Detail.ColumnChanging += (s, e) => changingLine = e.Row;
+        }
 
         public CNCustomsHandbookDataSet CNCustomsHandbookData { get; } = new CNCustomsHandbookDataSet();
         public CNCustomsHandbookMtlDataSet CNCustomsHandbookMtlDataSet { get; } = new CNCustomsHandbookMtlDataSet();
@@ -57,12 +62,18 @@ namespace Erp.Adapters
             return true;
         }
 
-        /// <summary>Loads the stored handbook and its lines as unchanged rows; rows already loaded are kept.</summary>
+        /// <summary>Loads the stored handbook and its lines as unchanged rows; rows already loaded are kept,
+        /// and the handbook's header becomes the last row.</summary>
         public bool GetByID(string handbookCode)
         {
             DataRow header = store.Header(handbookCode);
             if (header == null)
                 throw new ApplicationException("Handbook " + handbookCode + " does not exist.");
+            foreach (DataRow loaded in HandbookStore.Of(Header, handbookCode))
+            {
+                Header.ImportRow(loaded);
+                Header.Rows.Remove(loaded);
+            }
             Merge(Header, new[] { header }, "HandbookCode");
             Merge(Detail, HandbookStore.Of(store.Lines, handbookCode), "HandbookCode", "HandbookLine");
             return true;
@@ -91,11 +102,15 @@ namespace Erp.Adapters
 
         protected override DataTable SearchRows(SearchOptions options) => StoredHeaders(options);
 
+        /// <summary>Puts the chosen handbooks with their lines in the dataset, so each is whole
+        /// however GetByID then moves the headers.</summary>
         protected override void TakeRows(DataRow[] rows, DataSetMode mode)
         {
             if (mode == DataSetMode.RowsDataSet)
                 ClearData();
             Merge(Header, rows, "HandbookCode");
+            foreach (DataRow row in rows)
+                Merge(Detail, HandbookStore.Of(store.Lines, (string)row["HandbookCode"]), "HandbookCode", "HandbookLine");
         }
 
         public bool Update()
@@ -217,13 +232,11 @@ namespace Erp.Adapters
             return true;
         }
 
-        /// <summary>Fills the line being edited from the revision that the proposed value names
-        /// with the line's other finished-goods columns; false when there is no such revision.</summary>
+        /// <summary>Fills the line whose finished goods are changing from the revision that the proposed
+        /// value names with the line's other finished-goods columns; false when there is no such revision.</summary>
         public bool ChangeFinishedGoods(string groupID, string partNum, string revNum, string altMethod)
         {
-            DataRow line = Detail.Rows.Cast<DataRow>().LastOrDefault(r => r.RowState != DataRowState.Deleted && ((string)r["RowMod"] == "A" || (string)r["RowMod"] == "U"));
-            if (line == null)
-                return false;
+            DataRow line = changingLine;
             string goods = string.Join("|", Proposed(groupID, line, "GroupID"), Proposed(partNum, line, "PartNum"),
                 Proposed(revNum, line, "RevisionNum"), Proposed(altMethod, line, "AltMethod"));
             DataRow revision = ReferenceData.WithGoods("ECORev", goods).FirstOrDefault();

@@ -47,12 +47,13 @@ namespace Ice.Lib.Customization
                 tabs.SelectedIndexChanged += (s, e) => EnterPage(tabs.SelectedTab);
         }
 
-        /// <summary>A pane the user turns to takes the focus in its first control, so its view becomes the last view.</summary>
+        /// <summary>A pane the user turns to takes the focus in its first field, else its grid, so the view
+        /// whose fields it shows becomes the last view.</summary>
         void EnterPage(TabPage page)
         {
             if (refreshing || page == null || page.ContainsFocus)
                 return;
-            bound.FirstOrDefault(b => page.Contains(b.Control) && b.Control.CanFocus)?.Control.Focus();
+            bound.Where(b => page.Contains(b.Control) && b.Control.CanFocus).OrderBy(b => b.Control is EpiUltraGrid).FirstOrDefault()?.Control.Focus();
         }
 
         void Bind(Control control)
@@ -93,7 +94,14 @@ namespace Ice.Lib.Customization
                     button.Click += (s, e) => transaction.ButtonClick(binding);
                     break;
                 case EpiUltraGrid grid:
-                    grid.DataSource = view.dataView;
+                    // The grid sorts a view of its own, so the view's order and current row stay.
+                    var shown = new DataView(view.dataView.Table, view.dataView.RowFilter, view.dataView.Sort, DataViewRowState.CurrentRows);
+                    view.dataView.ListChanged += (s, e) =>
+                    {
+                        if (shown.RowFilter != view.dataView.RowFilter)
+                            shown.RowFilter = view.dataView.RowFilter;
+                    };
+                    grid.DataSource = shown;
                     grid.Grid.CurrentCellChanged += (s, e) => GridRowChanged(b, grid.Grid);
                     break;
             }
@@ -117,9 +125,16 @@ namespace Ice.Lib.Customization
 
         void GridRowChanged(Bound b, DataGridView grid)
         {
-            if (refreshing || transaction.NotifyDepth > 0 || grid.CurrentRow == null || grid.CurrentRow.Index == b.View.Row)
+            if (refreshing || transaction.NotifyDepth > 0 || !(grid.CurrentRow?.DataBoundItem is DataRowView picked) || picked.Row == b.View.CurrentDataRow)
                 return;
-            b.View.Notify(new EpiNotifyArgs(b.Control, grid.CurrentRow.Index, EpiTransaction.NotifyType.Initialize));
+            b.View.Notify(new EpiNotifyArgs(b.Control, b.View.IndexOf(picked.Row), EpiTransaction.NotifyType.Initialize));
+        }
+
+        /// <summary>The grid row that shows the current row of the view; null when none does.</summary>
+        static DataGridViewRow ShownRow(Bound b, DataGridView grid)
+        {
+            DataRow current = b.View.CurrentDataRow;
+            return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem is DataRowView shown && shown.Row == current);
         }
 
         /// <summary>Puts the control's value into the current row of its view.</summary>
@@ -235,12 +250,12 @@ namespace Ice.Lib.Customization
                     column.ReadOnly = disabledColumns.Contains(b.View.ViewName + "." + column.Name);
             if (!syncRow || grid.IsCurrentCellInEditMode)
                 return;
-            int row = b.View.Row;
-            if (row < 0 || row >= grid.Rows.Count)
+            DataGridViewRow row = ShownRow(b, grid);
+            if (row == null)
                 grid.ClearSelection();
-            else if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row)
+            else if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row.Index)
             {
-                DataGridViewCell cell = grid.Rows[row].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                DataGridViewCell cell = row.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
                 if (cell != null)
                     grid.CurrentCell = cell;
             }
