@@ -9,9 +9,9 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinDock
 {
-    public enum DockedLocation { DockedLeft, DockedRight, DockedTop, DockedBottom }
-    public enum ChildPaneStyle { Default, TabGroup }
-    public enum DockAreaLayoutStyle { Default, FillContainer }
+    public enum DockedLocation { DockedLeft, DockedRight, DockedTop }
+    public enum ChildPaneStyle { TabGroup }
+    public enum DockAreaLayoutStyle { FillContainer }
     public enum Location { Top, Bottom }
 
     public class GroupSettings

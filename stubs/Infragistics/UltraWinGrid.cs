@@ -8,9 +8,9 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum HeaderClickAction { Default, SortSingle }
-    public enum CellClickAction { Default, RowSelect }
-    public enum UpdateMode { Default, OnUpdate }
+    public enum HeaderClickAction { SortSingle }
+    public enum CellClickAction { RowSelect }
+    public enum UpdateMode { OnUpdate }
 
     public class ColumnHeader
     {
@@ -45,9 +45,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridBand
     {
-        public UltraGridBand(string key, int parentIndex) { Key = key; }
+        public UltraGridBand(string key, int parentIndex) { }
 
-        public string Key { get; }
         public ColumnsCollection Columns { get; } = new ColumnsCollection();
         public bool ColHeadersVisible { get; set; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
@@ -108,15 +107,33 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (DisplayLayout.Bands.Count == 0)
                 return;
-            foreach (UltraGridColumn column in DisplayLayout.Bands[0].Columns)
+            // The columns go in the designer's order, as a new binding puts the made columns after a list
+            // column: each goes last in turn (the grid sorts its columns by DisplayIndex).
+            foreach (UltraGridColumn column in DisplayLayout.Bands[0].Columns.OrderBy(c => c.Header.VisiblePosition))
             {
                 DataGridViewColumn shown = Grid.Columns[column.Key];
                 if (shown == null)
                     continue;
+                if (column.ValueList is ComboBox list && !(shown is DataGridViewComboBoxColumn))
+                    shown = ShowList(shown, list);
+                shown.DisplayIndex = Grid.Columns.Count;
                 shown.Visible = !column.Hidden;
                 if (column.Width > 0)
                     shown.Width = column.Width;
             }
+        }
+
+        /// <summary>Puts a column that offers the value list's items in place of the column.</summary>
+        DataGridViewColumn ShowList(DataGridViewColumn shown, ComboBox list)
+        {
+            var offered = new DataGridViewComboBoxColumn
+            {
+                Name = shown.Name, DataPropertyName = shown.DataPropertyName, HeaderText = shown.HeaderText,
+                DataSource = list.DataSource, DisplayMember = list.DisplayMember, ValueMember = list.ValueMember
+            };
+            Grid.Columns.Remove(shown);
+            Grid.Columns.Add(offered);
+            return offered;
         }
 
         void Grid_KeyDown(object sender, KeyEventArgs e)
@@ -124,12 +141,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.KeyCode != Keys.Delete || Grid.ReadOnly || Grid.SelectedRows.Count == 0 || Grid.IsCurrentCellInEditMode)
                 return;
             e.Handled = true;
-            var args = new BeforeRowsDeletedEventArgs();
-            BeforeRowsDeleted?.Invoke(this, args);
-            if (args.Cancel)
-                return;
-            foreach (DataGridViewRow row in Grid.SelectedRows.Cast<DataGridViewRow>().ToList())
-                Grid.Rows.Remove(row);
+            BeforeRowsDeleted?.Invoke(this, new BeforeRowsDeletedEventArgs());
         }
     }
 

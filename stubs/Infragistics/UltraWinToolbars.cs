@@ -10,7 +10,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DropDownArrowStyle { ToolDefault, DoubleArrow }
-    public enum StateButtonMenuDisplayStyle { Default, DisplayCheckmark }
+    public enum StateButtonMenuDisplayStyle { DisplayCheckmark }
     public enum DockedPosition { Left, Right, Top, Bottom }
 
     public class AppearanceHolder
@@ -107,7 +107,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         readonly List<ToolStripDropDownItem> dropDowns = new List<ToolStripDropDownItem>();
 
-        public UltraToolbarsManager() { }
         public UltraToolbarsManager(IContainer container) { container?.Add(this); }
 
         public int DesignerFlags { get; set; }

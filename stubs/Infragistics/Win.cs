@@ -11,19 +11,19 @@ namespace Infragistics.Win
         public Color ForeColorDisabled { get; set; }
     }
 
-    public enum DefaultableBoolean { Default, True, False }
+    public enum DefaultableBoolean { True, False }
 
-    public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
+    public enum AutoCompleteMode { Append, Suggest }
 
-    public enum UIElementBorderStyle { Default, None, Solid, Dotted, Rounded1 }
+    public enum UIElementBorderStyle { None, Solid, Dotted, Rounded1 }
 }
 
 namespace Infragistics.Win.UltraWinTabs
 {
-    public enum TabStyle { Default, Flat }
+    public enum TabStyle { Flat }
 }
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-    public enum AutoFillDate { None, Year }
+    public enum AutoFillDate { Year }
 }

@@ -131,19 +131,11 @@ namespace Erp.Adapters
                     throw new ApplicationException("Handbook " + code + " already exists.");
             }
             foreach (DataRow row in Header.Rows)
-            {
-                if (row.RowState == DataRowState.Deleted)
-                    store.RemoveHandbook((string)row["HandbookCode", DataRowVersion.Original]);
-                else if (row.RowState != DataRowState.Unchanged)
+                if (row.RowState != DataRowState.Unchanged)
                     Put(store.Headers, row, "HandbookCode");
-            }
             foreach (DataRow row in Detail.Rows)
-            {
-                if (row.RowState == DataRowState.Deleted)
-                    store.RemoveLine((string)row["HandbookCode", DataRowVersion.Original], (int)row["HandbookLine", DataRowVersion.Original]);
-                else if (row.RowState != DataRowState.Unchanged)
+                if (row.RowState != DataRowState.Unchanged)
                     Put(store.Lines, row, "HandbookCode", "HandbookLine");
-            }
             // The added material lines of a line become its next material revision.
             foreach (var lineRows in Mtl.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added)
                 .GroupBy(r => Tuple.Create((string)r["HandbookCode"], (int)r["HandbookLine"])))
@@ -163,7 +155,7 @@ namespace Erp.Adapters
             }
             foreach (DataTable table in new[] { Header, Detail, Mtl })
                 foreach (DataRow row in table.Rows)
-                    if (row.RowState != DataRowState.Deleted && (string)row["RowMod"] != string.Empty)
+                    if ((string)row["RowMod"] != string.Empty)
                         row["RowMod"] = string.Empty;
             CNCustomsHandbookData.AcceptChanges();
             CNCustomsHandbookMtlDataSet.AcceptChanges();

@@ -12,14 +12,14 @@ namespace Erp.Adapters
         public EngWorkBenchAdapter(object sender) : base(sender) { }
 
         /// <summary>The ECORev rows matching the where clause given for ECORev that have material
-        /// rows and that no stored line of the handbook in CustomArgs["cnHandbookCode"] uses.</summary>
+        /// rows and that no stored line of the handbook in CustomArgs["cnHandbookCode"] uses, by the sort column.</summary>
         public DataSet GetRowsWithCustomsBOM(SearchOptions options)
         {
             DataTable revisions = ReferenceData.Data.Tables["ECORev"];
             var used = HandbookStore.Of(new HandbookStore().Lines, options.CustomArgs["cnHandbookCode"] as string ?? string.Empty)
                 .Select(ReferenceData.Goods).ToList();
             DataTable result = revisions.Clone();
-            foreach (DataRow revision in revisions.Select(options.WhereClause(revisions.TableName)))
+            foreach (DataRow revision in revisions.Select(options.WhereClause(revisions.TableName), options.SortColumn))
             {
                 string goods = ReferenceData.Goods(revision);
                 if (ReferenceData.WithGoods("ECOMtl", goods).Any() && !used.Contains(goods))

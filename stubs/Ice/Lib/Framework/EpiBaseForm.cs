@@ -87,6 +87,14 @@ namespace Ice.Lib.Framework
             OnFormLoaded();
         }
 
+        /// <summary>Disposing the form disposes its transaction.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing)
+                transaction?.Dispose();
+        }
+
         protected virtual void SetDisplay() { }
         protected virtual void OnFormLoad() { }
         protected virtual void OnFormLoaded() { }

@@ -15,12 +15,10 @@ namespace Ice.Lib.Framework
     {
         public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType notifyType)
         {
-            Sender = sender;
             Row = row;
             NotifyType = notifyType;
         }
 
-        public object Sender { get; }
         public int Row { get; }
         public EpiTransaction.NotifyType NotifyType { get; }
     }
@@ -86,7 +84,7 @@ namespace Ice.Lib.Framework
                 {
                     DataRow current = child.CurrentDataRow;
                     child.ApplyFilter();
-                    child.Notify(new EpiNotifyArgs(args.Sender, child.IndexOf(current), EpiTransaction.NotifyType.Initialize));
+                    child.Notify(new EpiNotifyArgs(this, child.IndexOf(current), EpiTransaction.NotifyType.Initialize));
                 }
             }
             finally

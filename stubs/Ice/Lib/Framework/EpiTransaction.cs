@@ -12,27 +12,16 @@ using Infragistics.Win.UltraWinStatusBar;
 
 namespace Ice.Lib.Framework
 {
-    public enum TransactionEvent { None, UpdateBeforeViewChanging, ValidateOnLookupBar, BeforeClose }
+    public enum TransactionEvent { UpdateBeforeViewChanging, ValidateOnLookupBar, BeforeClose }
 
     public delegate void EpiViewChanging(EpiViewChangingArgs args);
 
-    public class EpiViewChangingArgs : EventArgs
-    {
-        public EpiViewChangingArgs(EpiDataView oldView, EpiDataView newView)
-        {
-            OldView = oldView;
-            NewView = newView;
-        }
-
-        public EpiDataView OldView { get; }
-        public EpiDataView NewView { get; }
-    }
+    public class EpiViewChangingArgs : EventArgs { }
 
     /// <summary>Thrown by a handler to refuse what the framework is about to do.</summary>
     public class UIException : Exception
     {
         public UIException() { }
-        public UIException(string message) : base(message) { }
     }
 
     public class EpiTransaction : IDisposable
@@ -56,7 +45,6 @@ namespace Ice.Lib.Framework
         public UltraStatusPanel StatusPanel { get; set; }
         public DialogResult SearchResult { get; set; }
         public bool ViewChangeAsRowChange { get; set; }
-        public TransactionEvent CurrentEvent { get; private set; }
 
         /// <summary>The key column of the main view's current row; empty when there is none.</summary>
         public string KeyField => MainDataView?.CurrentDataRow?[KeyFieldName]?.ToString() ?? string.Empty;
@@ -71,7 +59,7 @@ namespace Ice.Lib.Framework
                     return;
                 try
                 {
-                    EpiViewChanging?.Invoke(new EpiViewChangingArgs(lastView, value));
+                    EpiViewChanging?.Invoke(new EpiViewChangingArgs());
                 }
                 catch (UIException)
                 {
@@ -189,13 +177,7 @@ namespace Ice.Lib.Framework
 
         public virtual void InvokeSearch(SearchOptions options)
         {
-            if (options.Mode == SearchMode.ShowDialog)
-                adapterInvokeSearch(options);
-            else
-            {
-                bool morePages = false;
-                adapterGetRows(options, ref morePages);
-            }
+            adapterInvokeSearch(options);
             NotifyAll();
         }
 
@@ -227,10 +209,7 @@ namespace Ice.Lib.Framework
             view?.Notify(new EpiNotifyArgs(this, view.IndexOf(view.CurrentDataRow), NotifyType.Initialize));
         }
 
-        public void SetCurrentEvent(TransactionEvent transactionEvent)
-        {
-            CurrentEvent = transactionEvent;
-        }
+        public void SetCurrentEvent(TransactionEvent transactionEvent) { }
 
         /// <summary>Shows the text on the status panel until the result is disposed.</summary>
         public IDisposable PushDisposableStatusText(string text, bool busy)

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Ice.Lib.Searches
 {
-    public enum SearchMode { ShowDialog, AutoSearch }
+    public enum SearchMode { ShowDialog }
     public enum SelectMode { SingleSelect, MultiSelect }
     public enum DataSetMode { RowsDataSet, AddRowsDataSet, ListDataSet }
 
@@ -21,16 +21,14 @@ namespace Ice.Lib.Searches
     {
         Hashtable whereClauses = new Hashtable();
 
-        public SearchOptions(SearchMode mode)
-        {
-            Mode = mode;
-        }
+        public SearchOptions(SearchMode mode) { }
 
-        public SearchMode Mode { get; }
         public SelectMode SelectMode { get; set; }
         public DataSetMode DataSetMode { get; set; }
         public Hashtable CustomArgs { get; } = new Hashtable();
         public AlternateSearchMethod SearchMethod { get; set; }
+        /// <summary>The column the rows are listed by; none when empty.</summary>
+        internal string SortColumn { get; private set; }
         /// <summary>The stand-in dialog has no quick-search box, so this method has nothing to serve.</summary>
         public void SetQuickSearchEnabledAlternateSearchMethod(AlternateSearchMethod method) { }
 
@@ -43,7 +41,7 @@ namespace Ice.Lib.Searches
         /// <summary>A search of one table with a where clause per table name.</summary>
         public static SearchOptions CreateSubtableSearch(string tableName, string sortColumn, Hashtable whereClauses)
         {
-            return new SearchOptions(SearchMode.ShowDialog) { whereClauses = whereClauses };
+            return new SearchOptions(SearchMode.ShowDialog) { whereClauses = whereClauses, SortColumn = sortColumn };
         }
     }
 
