@@ -176,24 +176,27 @@ namespace Tests
             }
         }
 
-        /// <summary>Sorted by description, the list shows line 2 first; a finished good chosen for line 1 goes to line 1.</summary>
+        /// <summary>Sorted by description, the list keeps line 2 current; a finished good chosen for line 1, picked in
+        /// the sorted list, goes to line 1.</summary>
         [Fact]
         public void SortedListLeavesTheLinesFoundByNumber()
         {
             using (var screen = new Screen())
             {
-                screen.NewHandbook("H1", "FG-200", "FG-100");
+                screen.NewHandbook("H1", "FG-100", "FG-200");
                 screen.ShowSheet("lineList");
                 DataGridView list = screen.Find<EpiUltraGrid>("grdList").Grid;
                 Screen.ClickCell(list, list.Columns["Description"].Index, -1);
+                Screen.ClickCell(list, list.Columns["Description"].Index, -1);
                 Assert.Equal(new object[] { 2, 1 }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["HandbookLine"].Value));
+                Assert.Equal("Floor lamp, rev A", screen.Text("txtDescription"));
                 list.CurrentCell = list.Rows[1].Cells["Description"];
                 Screen.Pump();
                 screen.ShowSheet("lineDetail");
                 screen.Choose("RevDescription", "Desk lamp, rev B");
                 screen.Press("btnFinishedGoods");
                 screen.Click("SaveTool");
-                Assert.Equal(new object[] { "Desk lamp, rev B", "Desk lamp, rev A" }, StoredLines(screen, "H1").Select(l => l["Description"]));
+                Assert.Equal(new object[] { "Desk lamp, rev B", "Floor lamp, rev A" }, StoredLines(screen, "H1").Select(l => l["Description"]));
             }
         }
 

@@ -18,7 +18,7 @@ namespace Ice.Lib.Customization
             public Control Control;
             public EpiDataView View;
             public string Binding, Column;
-            public bool KeyField;
+            public bool KeyField, Rebinding;
         }
 
         readonly Control root;
@@ -101,7 +101,17 @@ namespace Ice.Lib.Customization
                         if (shown.RowFilter != view.dataView.RowFilter)
                             shown.RowFilter = view.dataView.RowFilter;
                     };
+                    // A reset (a sort) rebinds the grid anew, keeping the index of its current row: that is no pick
+                    // of the user's, so the grid then shows the view's current row and rules again.
+                    shown.ListChanged += (s, e) => b.Rebinding = e.ListChangedType == System.ComponentModel.ListChangedType.Reset;
                     grid.DataSource = shown;
+                    shown.ListChanged += (s, e) =>
+                    {
+                        if (!b.Rebinding)
+                            return;
+                        b.Rebinding = false;
+                        Refresh(true);
+                    };
                     grid.Grid.CurrentCellChanged += (s, e) => GridRowChanged(b, grid.Grid);
                     break;
             }
@@ -125,7 +135,7 @@ namespace Ice.Lib.Customization
 
         void GridRowChanged(Bound b, DataGridView grid)
         {
-            if (refreshing || transaction.NotifyDepth > 0 || !(grid.CurrentRow?.DataBoundItem is DataRowView picked) || picked.Row == b.View.CurrentDataRow)
+            if (refreshing || b.Rebinding || transaction.NotifyDepth > 0 || !(grid.CurrentRow?.DataBoundItem is DataRowView picked) || picked.Row == b.View.CurrentDataRow)
                 return;
             b.View.Notify(new EpiNotifyArgs(b.Control, b.View.IndexOf(picked.Row), EpiTransaction.NotifyType.Initialize));
         }
