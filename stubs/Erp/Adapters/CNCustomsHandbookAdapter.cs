@@ -102,8 +102,8 @@ namespace Erp.Adapters
 
         protected override DataTable SearchRows(SearchOptions options) => StoredHeaders(options);
 
-        /// <summary>Puts the chosen handbooks with their lines in the dataset, so each is whole
-        /// however GetByID then moves the headers.</summary>
+        /// <summary>Puts the chosen handbooks in the dataset with their lines: GetByID moves a loaded
+        /// header last, so a caller that walks the headers calling it passes some by.</summary>
         protected override void TakeRows(DataRow[] rows, DataSetMode mode)
         {
             if (mode == DataSetMode.RowsDataSet)

@@ -27,7 +27,7 @@ namespace Ice.Lib.Searches
         public DataSetMode DataSetMode { get; set; }
         public Hashtable CustomArgs { get; } = new Hashtable();
         public AlternateSearchMethod SearchMethod { get; set; }
-        /// <summary>The column the rows are listed by; none when empty.</summary>
+        /// <summary>The column the rows are listed by.</summary>
         internal string SortColumn { get; private set; }
         /// <summary>The stand-in dialog has no quick-search box, so this method has nothing to serve.</summary>
         public void SetQuickSearchEnabledAlternateSearchMethod(AlternateSearchMethod method) { }
