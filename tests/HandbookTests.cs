@@ -171,6 +171,7 @@ namespace Tests
                 screen.NewHandbook("H1", "FG-100", "FG-200");
                 screen.ShowSheet("lineList");
                 Screen.ClickCell(screen.Find<EpiUltraGrid>("grdList").Grid, -1, 0);
+                Assert.Equal("HandbookLine", screen.Find<EpiUltraGrid>("grdList").Grid.CurrentCell.OwningColumn.Name);
                 screen.Click("DeleteTool");
                 Assert.Equal(new object[] { "2" }, StoredLines(screen, "H1").Select(l => l["HandbookLine"]));
             }

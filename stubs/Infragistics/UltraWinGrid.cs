@@ -83,7 +83,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 DataGridView.HitTestInfo hit = Grid.HitTest(e.X, e.Y);
                 if (hit.Type == DataGridViewHitTestType.RowHeader)
-                    Grid.CurrentCell = Grid.Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Grid.CurrentCell = Grid.Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().Where(c => c.Visible).OrderBy(c => c.OwningColumn.DisplayIndex).First();
             };
             Grid.KeyDown += Grid_KeyDown;
             Controls.Add(Grid);
@@ -114,7 +114,8 @@ namespace Infragistics.Win.UltraWinGrid
                 DataGridViewColumn shown = Grid.Columns[column.Key];
                 if (shown == null)
                     continue;
-                if (column.ValueList is ComboBox list && !(shown is DataGridViewComboBoxColumn))
+                // A list column is put last anew at each binding, as the grid makes its first column current then.
+                if (column.ValueList is ComboBox list)
                     shown = ShowList(shown, list);
                 shown.DisplayIndex = Grid.Columns.Count;
                 shown.Visible = !column.Hidden;

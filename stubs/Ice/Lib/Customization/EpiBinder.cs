@@ -265,7 +265,7 @@ namespace Ice.Lib.Customization
                 grid.ClearSelection();
             else if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != row.Index)
             {
-                DataGridViewCell cell = row.Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                DataGridViewCell cell = row.Cells.Cast<DataGridViewCell>().Where(c => c.Visible).OrderBy(c => c.OwningColumn.DisplayIndex).FirstOrDefault();
                 if (cell != null)
                     grid.CurrentCell = cell;
             }
