@@ -235,6 +235,7 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
             this.curDeposit.EpiGuid = "dee12878-5324-415f-a67e-5867d0c5f476";
             this.curDeposit.EpiLabel = "lblDeposit";
             this.curDeposit.Location = new System.Drawing.Point(234, 155);
+            this.curDeposit.Name = "curDeposit";
             this.curDeposit.PromptChar = ' ';
             this.curDeposit.Size = new System.Drawing.Size(193, 21);
             this.curDeposit.TabIndex = 5;
