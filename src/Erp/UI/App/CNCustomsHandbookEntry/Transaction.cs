@@ -93,7 +93,7 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
                 var tool = tc[name];
                 if (tool == null)
                     continue;
-                tc[name].SharedProps.Enabled = state;
+                tool.SharedProps.Enabled = state;
             }
         }
 
@@ -248,9 +248,9 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
                 for (int i = rows.Count - 1; i >= 0; i--)
                 {
                     if (rows[i].Field<string>("HandbookCode").KeyEquals(
-                            HandbookDetailView.CurrentDataRow.Field<string>("HandbookCode")) &&
+                            currentLine.Field<string>("HandbookCode")) &&
                         rows[i].Field<int>("HandbookLine") ==
-                        HandbookDetailView.CurrentDataRow.Field<int>("HandbookLine"))
+                        currentLine.Field<int>("HandbookLine"))
                         rows.RemoveAt(i);
                 }
             }
