@@ -382,11 +382,11 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
                         TranBeginEdit();
                         try
                         {
-                            DataRow ruleRow = searchDs.Tables[tableName].Rows[0];
-                            HandbookDetailView.dataView[HandbookDetailView.Row]["GroupID"] = ruleRow["GroupID"];
-                            HandbookDetailView.dataView[HandbookDetailView.Row]["PartNum"] = ruleRow["PartNum"];
-                            HandbookDetailView.dataView[HandbookDetailView.Row]["RevisionNum"] = ruleRow["RevisionNum"];
-                            HandbookDetailView.dataView[HandbookDetailView.Row]["AltMethod"] = ruleRow["AltMethod"];
+                            DataRow revisionRow = searchDs.Tables[tableName].Rows[0];
+                            HandbookDetailView.dataView[HandbookDetailView.Row]["GroupID"] = revisionRow["GroupID"];
+                            HandbookDetailView.dataView[HandbookDetailView.Row]["PartNum"] = revisionRow["PartNum"];
+                            HandbookDetailView.dataView[HandbookDetailView.Row]["RevisionNum"] = revisionRow["RevisionNum"];
+                            HandbookDetailView.dataView[HandbookDetailView.Row]["AltMethod"] = revisionRow["AltMethod"];
                         }
                         finally
                         {
