@@ -6,7 +6,7 @@ namespace Ice.Lib.App
     using System;
 
 	/// <summary>
-	/// Formatted comment for documnetation.<br />
+	/// Formatted comment for documentation.<br />
 	/// Object: Process - CNCustomsHandbookEntry<br />
 	/// </summary>	
     public class Launch : EpiBaseLaunch

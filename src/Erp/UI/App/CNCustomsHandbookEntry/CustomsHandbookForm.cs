@@ -13,7 +13,7 @@ namespace Erp.UI.App.CNCustomsHandbookEntry
 {
     public partial class CustomsHandbookForm : EpiBaseForm
     {
-        #region Form Construstor
+        #region Form Constructor
         public CustomsHandbookForm(Win2WebArgs args)
         {
             InitializeComponent();
